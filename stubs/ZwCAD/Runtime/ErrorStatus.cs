@@ -1,0 +1,11 @@
+// Stand-in for ZWCAD, which cannot be had here: the members this plug-in calls, no more.
+namespace ZwSoft.ZwCAD.Runtime
+{
+    public enum ErrorStatus
+    {
+        OK,
+        WrongObjectType,
+        UnLicensedCommand,
+        WrongSelection
+    }
+}

@@ -1,0 +1,22 @@
+using ZwSoft.ZwCAD.DatabaseServices;
+using ZwSoft.ZwCAD.Geometry;
+using Xunit;
+
+namespace Multitool.Tests
+{
+    public class ZWLibraryTests
+    {
+        [Fact]
+        public void ZWObjectIdFindsAHexHandleInTheActiveDrawing()
+        {
+            using (Drawing drawing = new Drawing())
+            {
+                drawing.Add(new DBPoint(new Point3d()));
+                ObjectId id = drawing.Add(new DBPoint(new Point3d()));
+
+                Assert.Equal(id, new ZWLibrary.ZWObjectId(id.Handle.Value.ToString("x")).Id());
+                Assert.Equal(ObjectId.Null, new ZWLibrary.ZWObjectId("FF").Id());
+            }
+        }
+    }
+}
