@@ -154,7 +154,6 @@ namespace Multitool
         {
 
             Matrix3d transMatrix = Matrix3d.Displacement(transVector); // przesunięcie pozycji bloku
-            Matrix3d attMatrix = Matrix3d.Displacement(-transVector);
 
             // bloki i atrybuty
 
@@ -170,9 +169,11 @@ namespace Multitool
                 // return nested ones, which are left alone.
                 if (btrID.Equals(_def.ObjectId))
                 {
-                    Matrix3d m = Matrix3d.Displacement(new Vector3d(transVector.X * br.ScaleFactors.X, transVector.Y * br.ScaleFactors.Y, transVector.Z * br.ScaleFactors.Z));
+                    Vector3d displacement = new Vector3d(transVector.X * br.ScaleFactors.X, transVector.Y * br.ScaleFactors.Y, transVector.Z * br.ScaleFactors.Z);
+                    Matrix3d m = Matrix3d.Displacement(displacement);
                     br.TransformBy(m);
 
+                    Matrix3d attMatrix = Matrix3d.Displacement(-displacement);
                     foreach (ObjectId att in br.AttributeCollection)
                         (tr.GetObject(att, OpenMode.ForWrite) as AttributeReference).TransformBy(attMatrix);
                     

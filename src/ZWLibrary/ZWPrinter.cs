@@ -32,9 +32,9 @@ namespace ZWLibrary
                 ZwSoft.ZwCAD.ApplicationServices.Application.
                     DocumentManager.MdiActiveDocument.Editor.WriteMessage(val);
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                Console.Write(ex);
+                Console.Write(val);
             }
         }
     }

@@ -121,6 +121,18 @@ namespace Multitool.Tests
         }
 
         [Fact]
+        public void KeepsTheAttributeOfAScaledInsertWhereItWasDrawn()
+        {
+            insert(0, 2);
+            Point3d[] before = places();
+            _drawing.Answer(insertHandle, "13,11");
+
+            punktBazowyBloku();
+
+            assertPlaces(before);
+        }
+
+        [Fact]
         public void TakesASinglePreselectedInsertWithoutAskingAndClearsTheSelection()
         {
             insert(0, 1);

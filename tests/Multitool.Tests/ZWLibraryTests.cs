@@ -1,3 +1,4 @@
+using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using Xunit;
@@ -16,6 +17,19 @@ namespace Multitool.Tests
 
                 Assert.Equal(id, new ZWLibrary.ZWObjectId(id.Handle.Value.ToString("x")).Id());
                 Assert.Equal(ObjectId.Null, new ZWLibrary.ZWObjectId("FF").Id());
+            }
+        }
+
+        [Fact]
+        public void PrinterWritesToTheConsoleWithNoDrawingOpen()
+        {
+            using (Drawing drawing = new Drawing())
+            {
+                Application.DocumentManager.MdiActiveDocument = null;
+
+                ZWLibrary.ZWPrinter.Print("no drawing");
+
+                Assert.Equal("no drawing", drawing.Output.ToString());
             }
         }
     }
