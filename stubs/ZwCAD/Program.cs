@@ -44,13 +44,13 @@ namespace ZwSoft.ZwCAD
 
             Console.Write("\nCommand: ");
             string name;
-            while ((name = Console.ReadLine()) != null)
+            while ((name = Console.ReadLine()?.Trim()) != null)
             {
                 MethodInfo method;
-                if (commands.TryGetValue(name.Trim(), out method))
+                if (commands.TryGetValue(name, out method))
                     method.Invoke(null, null);
-                else if (name.Trim().Length > 0)
-                    Console.Write("Unknown command \"" + name.Trim().ToUpperInvariant() + "\".");
+                else if (name.Length > 0)
+                    Console.Write("Unknown command \"" + name.ToUpperInvariant() + "\".");
 
                 Console.Write("\nCommand: ");
             }
