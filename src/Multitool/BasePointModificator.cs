@@ -52,7 +52,7 @@ namespace Multitool
         /// <summary>
         /// Opens the reference, shifts the definition's entities so the new origin becomes the base
         /// point, then shifts every insert back so geometry stays in place. Any exception inside is
-        /// printed and the transaction still commits.
+        /// printed and the transaction is not committed, so nothing changes.
         /// </summary>
         internal void Evaluate()
         {
@@ -73,6 +73,9 @@ namespace Multitool
                             if (_reference == null)
                                 throw new System.Exception(ErrorStatus.WrongObjectType.ToString());
 
+                            // Only the pick's XY counts, as in entMatrix.
+                            NewOrigin = new Point3d(NewOrigin.X, NewOrigin.Y, Position.Z);
+
                             // A pick within 1e-06 of the insertion point leaves everything
                             // untouched.
                             if (Position.DistanceTo(NewOrigin) < 1e-06)
@@ -92,9 +95,10 @@ namespace Multitool
                             transformEntities(tr);
 
                             //obliczamy wektor przesunięcia
-                            Vector3d newVector = NewOrigin - Position;
-                            // Converts the world offset into definition units per axis; with scale
-                            // 2 on X, a 10 unit pick offset becomes 5.
+                            Vector3d newVector = (NewOrigin - Position).RotateBy(-Beta, Vector3d.ZAxis);
+                            // Converts the offset, turned into the definition's frame, into
+                            // definition units per axis; with scale 2 on X, a 10 unit pick offset
+                            // becomes 5.
                             Vector3d transVector = new Vector3d(
                                                                     newVector.X / _reference.ScaleFactors.X,
                                                                     newVector.Y / _reference.ScaleFactors.Y,
@@ -106,15 +110,12 @@ namespace Multitool
 
                             moveReferences(tr, transVector);
                             
+                            tr.Commit();
                         }
                         catch (System.Exception ex)
                         {
                             ZWLibrary.ZWPrinter.Print(ex);
                         }
-
-                        // Commit runs even after a caught exception, so any entities already
-                        // transformed stay changed.
-                        tr.Commit();
                     }
                 }
 
@@ -133,7 +134,7 @@ namespace Multitool
         {
             Matrix3d entMatrix = this.entMatrix;
 
-            ZwSoft.ZwCAD.DatabaseServices.BlockTableRecordEnumerator en = _def.GetEnumerator();
+            using (ZwSoft.ZwCAD.DatabaseServices.BlockTableRecordEnumerator en = _def.GetEnumerator())
             while (en.MoveNext())
             {
                 ObjectId id = en.Current;
@@ -142,13 +143,11 @@ namespace Multitool
                 ent.TransformBy(entMatrix);
 
             }
-            // Dispose is skipped if an entity cast or transform throws.
-            en.Dispose();
         }
 
         /// <summary>
-        /// Moves each insert by the offset rescaled by its own scale factors, and moves its
-        /// attributes back so they stay where they were drawn.
+        /// Moves each insert by the offset rescaled by its own scale factors and turned by its own
+        /// rotation, and moves its attributes back so they stay where they were drawn.
         /// </summary>
         void moveReferences(Transaction tr, Vector3d transVector)
         {
@@ -169,7 +168,7 @@ namespace Multitool
                 // return nested ones, which are left alone.
                 if (btrID.Equals(_def.ObjectId))
                 {
-                    Vector3d displacement = new Vector3d(transVector.X * br.ScaleFactors.X, transVector.Y * br.ScaleFactors.Y, transVector.Z * br.ScaleFactors.Z);
+                    Vector3d displacement = new Vector3d(transVector.X * br.ScaleFactors.X, transVector.Y * br.ScaleFactors.Y, transVector.Z * br.ScaleFactors.Z).RotateBy(br.Rotation, Vector3d.ZAxis);
                     Matrix3d m = Matrix3d.Displacement(displacement);
                     br.TransformBy(m);
 

@@ -133,6 +133,46 @@ namespace Multitool.Tests
         }
 
         [Fact]
+        public void KeepsTheGeometryOfAnotherInsertWithItsOwnRotationAndScale()
+        {
+            insert(0, 1);
+            string picked = insertHandle;
+            _insert = new BlockReference(new Point3d(-5, 0, 0), _insert.BlockTableRecord) { Rotation = Math.PI / 2, ScaleFactors = new Scale3d(3, 3, 3) };
+            _drawing.Add(_insert);
+            Point3d[] before = places();
+            _drawing.Answer(picked, "13,11");
+
+            punktBazowyBloku();
+
+            assertPlaces(before.Take(_points.Length).ToArray());
+        }
+
+        /// <summary>
+        /// Fails once the definition's entities have moved, before the inserts follow them.
+        /// </summary>
+        class FailingModificator : BasePointModificator
+        {
+            protected override void transformEntities(Transaction tr)
+            {
+                base.transformEntities(tr);
+                throw new InvalidOperationException("Stopped halfway");
+            }
+        }
+
+        [Fact]
+        public void AFailureHalfwayIsPrintedAndChangesNothing()
+        {
+            insert(0, 1);
+            Point3d[] before = places();
+
+            new FailingModificator { Reference = _insert.ObjectId, NewOrigin = new Point3d(13, 11, 0) }.Evaluate();
+
+            Assert.Contains("Stopped halfway", _drawing.Output.ToString());
+            assertSame(new Point3d(1, 0, 0), _points[0].Position);
+            assertPlaces(before);
+        }
+
+        [Fact]
         public void TakesASinglePreselectedInsertWithoutAskingAndClearsTheSelection()
         {
             insert(0, 1);

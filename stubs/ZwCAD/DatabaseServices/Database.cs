@@ -13,7 +13,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         /// </summary>
         public Database()
         {
-            TransactionManager = new TransactionManager();
+            TransactionManager = new TransactionManager(this);
             CurrentSpaceId = AddDBObject(new BlockTableRecord());
         }
 

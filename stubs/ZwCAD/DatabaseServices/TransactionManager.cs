@@ -3,9 +3,16 @@ namespace ZwSoft.ZwCAD.DatabaseServices
 {
     public class TransactionManager
     {
+        readonly Database _database;
+
+        internal TransactionManager(Database database)
+        {
+            _database = database;
+        }
+
         public Transaction StartTransaction()
         {
-            return new Transaction();
+            return new Transaction(_database);
         }
     }
 }
