@@ -12,17 +12,14 @@ namespace ZWLibrary
 
         public const short      RTNONE             = 5000;     /* Result code: no result            */
         public const short      RTREAL             = 5001;     /* Result code: real number          */
-        /// <summary>
-        /// Name kept as is; value 5002 is the 2D point code.
-        /// </summary>
-        public const short      RTPOshort         = 5002;     /* Result code: 2D point             */
+        public const short      RTPOINT            = 5002;     /* Result code: 2D point             */
         public const short      RTSHORT            = 5003;     /* Result code: integer              */
         public const short      RTANG              = 5004;     /* Result code: angle                */
         public const short      RTSTR              = 5005;     /* Result code: text string          */
         public const short      RTENAME            = 5006;     /* Result code: entity name          */
         public const short      RTPICKS            = 5007;     /* Result code: selection set        */
-        public const short      RTORshort         = 5008;     /* Result code: orientation          */
-        public const short      RT3DPOshort       = 5009;     /* Result code: 3D point             */
+        public const short      RTORINT            = 5008;     /* Result code: orientation          */
+        public const short      RT3DPOINT          = 5009;     /* Result code: 3D point             */
         public const short      RTLONG             = 5010;     /* Result code: long integer         */
         public const short      RTVOID             = 5014;     /* Result code: blank symbol         */
         public const short      RTLB               = 5016;     /* Result code: list begin           */
