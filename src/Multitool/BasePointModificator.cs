@@ -105,9 +105,6 @@ namespace Multitool
                                                                     newVector.Z / _reference.ScaleFactors.Z
                                                                     );
 
-                            // This matrix is never applied.
-                            Matrix3d transMatrix = Matrix3d.Displacement(newVector); // przesunięcie pozycji bloku
-
                             moveReferences(tr, transVector);
                             
                             tr.Commit();
@@ -151,8 +148,6 @@ namespace Multitool
         /// </summary>
         void moveReferences(Transaction tr, Vector3d transVector)
         {
-
-            Matrix3d transMatrix = Matrix3d.Displacement(transVector); // przesunięcie pozycji bloku
 
             // bloki i atrybuty
 
