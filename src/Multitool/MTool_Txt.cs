@@ -17,9 +17,7 @@ namespace Multitool
         /// </summary>
         public static string Get(string ID)
         {
-            MTool_Txt _multitoolTXT = new MTool_Txt();
-
-            return _multitoolTXT.get(ID);
+            return new MTool_Txt().get(ID);
         }
 
         string get(string ID)
