@@ -11,7 +11,7 @@ namespace Multitool
     class BasePointModificator
     {
         ObjectId _refId;
-        Point3d _p;
+        Point3d _newOrigin;
         BlockTableRecord _def;
         BlockReference _reference;
 
@@ -24,8 +24,8 @@ namespace Multitool
 
         public Point3d NewOrigin
         {
-            get { return _p; }
-            set { _p = value; }
+            get { return _newOrigin; }
+            set { _newOrigin = value; }
         }
 
         Point3d Position

@@ -8,7 +8,7 @@ namespace Multitool
 {
     public class BasePointModificator_cmd : BlockReference_cmd
     {
-        Point3d _px;
+        Point3d _newOrigin;
 
         /// <summary>
         /// Session flag lets the command lock the document itself, as Evaluate does.
@@ -49,7 +49,7 @@ namespace Multitool
             BasePointModificator mod_bp = new BasePointModificator();
 
             mod_bp.Reference = _refId;
-            mod_bp.NewOrigin = _px;
+            mod_bp.NewOrigin = _newOrigin;
 
             mod_bp.Evaluate();
         }
@@ -70,11 +70,11 @@ namespace Multitool
         /// <summary>
         /// Always returns OK; a cancelled point pick is not reported here.
         /// </summary>
-        ErrorStatus askForBasePoint(string p)
+        ErrorStatus askForBasePoint(string prompt)
         {
-            ZWLibrary.PointSelector ps = new ZWLibrary.PointSelector(p);
+            ZWLibrary.PointSelector ps = new ZWLibrary.PointSelector(prompt);
             ps.Evaluate();
-            _px = ps.Selected;
+            _newOrigin = ps.Selected;
 
             return ErrorStatus.OK;
         }
@@ -86,7 +86,7 @@ namespace Multitool
                 return false;
 
             // Point3d is a struct, so this check never fails.
-            if (_px == null)
+            if (_newOrigin == null)
                 return false;
 
             return true;
