@@ -124,8 +124,8 @@ namespace Multitool
         }
 
         /// <summary>
-        /// Every entity in the definition is opened for write, including erased ones are skipped by
-        /// the false argument, and shifted by the same displacement.
+        /// Every entity in the definition is opened for write, erased ones not included (the first
+        /// false argument), and shifted by the same displacement.
         /// </summary>
         protected virtual void transformEntities(Transaction tr)
         {
